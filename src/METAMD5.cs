@@ -1,0 +1,65 @@
+using System;
+using System.Text;
+using System.Security.Cryptography;
+namespace MD5library
+{
+    public class METAMD5
+    {
+        public string MD5(string password)
+        {
+            String readyToHashStr = password;
+            int password1 = 4564467;
+            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + password1));
+            String packed = "";
+            for (int i = 0; i < TestMD.Length; i++)
+            {
+                packed += Convert.ToString(TestMD[i], 16).PadLeft(2, '0');
+            }
+            
+            return packed;
+        }
+        
+        public string MD5(string password, int length)
+        {
+            String readyToHashStr = password;
+            int password1 = 4564467;
+            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + password1));
+            String packed = "";
+            for (int i = 0; i < TestMD.Length; i++)
+            {
+                packed += Convert.ToString(TestMD[i], length).PadLeft(2, '0');
+            }
+
+            return packed;
+        }
+
+        public string MD5Special(string password, int nonce)
+        {
+            String readyToHashStr = password;
+            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
+            String packed = "";
+            for (int i = 0; i < TestMD.Length; i++)
+            {
+                packed += Convert.ToString(TestMD[i], 16).PadLeft(2, '0');
+            }
+
+            return packed;
+        }
+        public string MD5Special(string password, int nonce, int length)
+        {
+            String readyToHashStr = password;
+            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
+            String packed = "";
+            for (int i = 0; i < TestMD.Length; i++)
+            {
+                packed += Convert.ToString(TestMD[i], length).PadLeft(2, '0');
+            }
+
+            return packed;
+        }
+    }
+}
