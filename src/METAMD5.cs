@@ -9,7 +9,7 @@ namespace MD5library
         {
             String readyToHashStr = password;
             int password1 = 4564467;
-            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            using MD5 TestMD5 = new MD5CryptoServiceProvider();
             byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + password1));
             String packed = "";
             for (int i = 0; i < TestMD.Length; i++)
@@ -24,12 +24,12 @@ namespace MD5library
         {
             String readyToHashStr = password;
             int password1 = 4564467;
-            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            using MD5 TestMD5 = new MD5CryptoServiceProvider();
             byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + password1));
             String packed = "";
             for (int i = 0; i < TestMD.Length; i++)
             {
-                packed += Convert.ToString(TestMD[i], length).PadLeft(2, '0');
+                packed += Convert.ToString(TestMD[i], length).PadLeft(Convert.ToString(255, length).Length, '0');
             }
 
             return packed;
@@ -38,7 +38,7 @@ namespace MD5library
         public string MD5Special(string password, int nonce)
         {
             String readyToHashStr = password;
-            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            using MD5 TestMD5 = new MD5CryptoServiceProvider();
             byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
             String packed = "";
             for (int i = 0; i < TestMD.Length; i++)
@@ -51,12 +51,12 @@ namespace MD5library
         public string MD5Special(string password, int nonce, int length)
         {
             String readyToHashStr = password;
-            MD5 TestMD5 = new MD5CryptoServiceProvider();
+            using MD5 TestMD5 = new MD5CryptoServiceProvider();
             byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
             String packed = "";
             for (int i = 0; i < TestMD.Length; i++)
             {
-                packed += Convert.ToString(TestMD[i], length).PadLeft(2, '0');
+                packed += Convert.ToString(TestMD[i], length).PadLeft(Convert.ToString(255, length).Length, '0');
             }
 
             return packed;

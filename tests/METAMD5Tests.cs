@@ -4,7 +4,7 @@ using MD5library;
 
 public class METAMD5Tests
 {
-    // Expected digests from md5sum of "a:4564467" and "a:42"; base 8 written out per byte.
+    // Expected digests from md5sum of "a:4564467" and "a:42"; base 8 written three digits per byte.
     METAMD5 md5 = new METAMD5();
 
     [Fact]
@@ -16,8 +16,8 @@ public class METAMD5Tests
     [Fact]
     public void DigestInOtherBase()
     {
-        Assert.Equal("1012012170311726522223337305232316232312340225", md5.MD5("a", 8));
-        Assert.Equal("36112631236542733242403266715174215130330104", md5.MD5Special("a", 42, 8));
+        Assert.Equal("101201217003117265022223337305232316232312340225", md5.MD5("a", 8));
+        Assert.Equal("361126312036054273324240326067015174215130330104", md5.MD5Special("a", 42, 8));
     }
 
     [Fact]
