@@ -8,9 +8,9 @@ namespace MD5library
         public string MD5(string password)
         {
             String readyToHashStr = password;
-            int password1 = 4564467;
+            int salt = 4564467;
             using MD5 TestMD5 = new MD5CryptoServiceProvider();
-            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + password1));
+            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + salt));
             String packed = "";
             for (int i = 0; i < TestMD.Length; i++)
             {
@@ -23,9 +23,9 @@ namespace MD5library
         public string MD5(string password, int length)
         {
             String readyToHashStr = password;
-            int password1 = 4564467;
+            int salt = 4564467;
             using MD5 TestMD5 = new MD5CryptoServiceProvider();
-            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + password1));
+            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + salt));
             String packed = "";
             for (int i = 0; i < TestMD.Length; i++)
             {
