@@ -9,12 +9,12 @@ namespace MD5library
         {
             String readyToHashStr = password;
             int salt = 4564467;
-            using MD5 TestMD5 = new MD5CryptoServiceProvider();
-            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + salt));
+            using MD5 md5 = new MD5CryptoServiceProvider();
+            byte[] digest = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + salt));
             String packed = "";
-            for (int i = 0; i < TestMD.Length; i++)
+            for (int i = 0; i < digest.Length; i++)
             {
-                packed += Convert.ToString(TestMD[i], 16).PadLeft(2, '0');
+                packed += Convert.ToString(digest[i], 16).PadLeft(2, '0');
             }
             
             return packed;
@@ -24,12 +24,12 @@ namespace MD5library
         {
             String readyToHashStr = password;
             int salt = 4564467;
-            using MD5 TestMD5 = new MD5CryptoServiceProvider();
-            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + salt));
+            using MD5 md5 = new MD5CryptoServiceProvider();
+            byte[] digest = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + salt));
             String packed = "";
-            for (int i = 0; i < TestMD.Length; i++)
+            for (int i = 0; i < digest.Length; i++)
             {
-                packed += Convert.ToString(TestMD[i], length).PadLeft(Convert.ToString(255, length).Length, '0');
+                packed += Convert.ToString(digest[i], length).PadLeft(Convert.ToString(255, length).Length, '0');
             }
 
             return packed;
@@ -38,12 +38,12 @@ namespace MD5library
         public string MD5Special(string password, int nonce)
         {
             String readyToHashStr = password;
-            using MD5 TestMD5 = new MD5CryptoServiceProvider();
-            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
+            using MD5 md5 = new MD5CryptoServiceProvider();
+            byte[] digest = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
             String packed = "";
-            for (int i = 0; i < TestMD.Length; i++)
+            for (int i = 0; i < digest.Length; i++)
             {
-                packed += Convert.ToString(TestMD[i], 16).PadLeft(2, '0');
+                packed += Convert.ToString(digest[i], 16).PadLeft(2, '0');
             }
 
             return packed;
@@ -51,12 +51,12 @@ namespace MD5library
         public string MD5Special(string password, int nonce, int length)
         {
             String readyToHashStr = password;
-            using MD5 TestMD5 = new MD5CryptoServiceProvider();
-            byte[] TestMD = TestMD5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
+            using MD5 md5 = new MD5CryptoServiceProvider();
+            byte[] digest = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(readyToHashStr + ":" + nonce));
             String packed = "";
-            for (int i = 0; i < TestMD.Length; i++)
+            for (int i = 0; i < digest.Length; i++)
             {
-                packed += Convert.ToString(TestMD[i], length).PadLeft(Convert.ToString(255, length).Length, '0');
+                packed += Convert.ToString(digest[i], length).PadLeft(Convert.ToString(255, length).Length, '0');
             }
 
             return packed;
